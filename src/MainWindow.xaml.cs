@@ -497,6 +497,7 @@ namespace Memory_Board
                 ScoreBox4.Text = null;
 
                 pairs = 0;
+                order = 0;
                 player1score = 0;
                 player2score = 0;
                 player3score = 0;
