@@ -419,6 +419,24 @@ namespace Memory_Board
 
                     }
                 }
+
+                //three players can tie only in a four player game, with 3, 3, 3 and 1 pairs
+                if (player1score == player2score && player1score == player3score && player1score > player4score)
+                {
+                    MessageBox.Show("There was a Tie! The winners are Player 1, 2 and 3!");
+                }
+                if (player1score == player2score && player1score == player4score && player1score > player3score)
+                {
+                    MessageBox.Show("There was a Tie! The winners are Player 1, 2 and 4!");
+                }
+                if (player1score == player3score && player1score == player4score && player1score > player2score)
+                {
+                    MessageBox.Show("There was a Tie! The winners are Player 1, 3 and 4!");
+                }
+                if (player2score == player3score && player2score == player4score && player2score > player1score)
+                {
+                    MessageBox.Show("There was a Tie! The winners are Player 2, 3 and 4!");
+                }
             }
 
         }
