@@ -164,7 +164,6 @@ namespace Memory_Board
 
             int index = int.Parse(theNumber) - 1;
 
-            Button clickedButton = (Button)FindName(buttonName);
             Image myImage = (Image)FindName(otherImageName);
 
 
