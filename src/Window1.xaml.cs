@@ -1,14 +1,9 @@
 using System.Windows;
-using System.Windows.Forms;
-using System.Windows.Controls;
-using Memory_Board;
 using System.ComponentModel;
-
-using System.Windows.Media.Animation;
 
 namespace Memory_Board
 {
-    public partial class Window1 : System.Windows.Window
+    public partial class Window1 : Window
     {
         /// <summary>
         /// Stays 0 until an option is checked, so Start then asks for a choice and keeps the window
@@ -16,7 +11,7 @@ namespace Memory_Board
         /// </summary>
         public int totalPlayer;
         // Event to define how many players are there
-        public void Checked(object sender, System.Windows.RoutedEventArgs e)
+        public void Checked(object sender, RoutedEventArgs e)
         {
             // All four options share the Players group, so only the newly checked one raises this;
             // any other sender sets 0.
@@ -51,32 +46,32 @@ namespace Memory_Board
 
 
         //click event to confirm the total players and hide the window
-        public void Start_Click(object sender, System.Windows.RoutedEventArgs e)
+        public void Start_Click(object sender, RoutedEventArgs e)
         {
 
             if (totalPlayer == 1)
             {
-                System.Windows.MessageBox.Show("There will be one Player playing!");
+                MessageBox.Show("There will be one Player playing!");
                 this.Hide();
             }
             else if (totalPlayer == 2)
             {
-                System.Windows.MessageBox.Show("There will be two Players playing!");
+                MessageBox.Show("There will be two Players playing!");
                 this.Hide();
             }
             else if (totalPlayer == 3)
             {
-                System.Windows.MessageBox.Show("There will be three Players playing!");
+                MessageBox.Show("There will be three Players playing!");
                 this.Hide();
             }
             else if (totalPlayer == 4)
             {
-                System.Windows.MessageBox.Show("There will be four Players playing!");
+                MessageBox.Show("There will be four Players playing!");
                 this.Hide();
             }
             else
             {
-                System.Windows.MessageBox.Show("Please select the number of players.");
+                MessageBox.Show("Please select the number of players.");
             }
         }
 
@@ -89,7 +84,7 @@ namespace Memory_Board
             // choosing one player.
             e.Cancel = true;
 
-            System.Windows.MessageBox.Show("There will be one Player playing!");
+            MessageBox.Show("There will be one Player playing!");
 
         }
     }
