@@ -127,13 +127,12 @@ namespace Memory_Board
             // mapped by hand.
             if (picture == pics.SmileyFace) //this has to be an equality operator because picture has to be these specific types
             {
-                return ("smiley face.jpg");
+                return "smiley face.jpg";
             }
             else
             {
                 // For example pics.Banana gives "Banana.jpg".
-                string name = picture.ToString();//.ToString converts above created individual pictures to string so they can be displayed 
-                return name + ".jpg";
+                return picture.ToString() + ".jpg";//.ToString converts above created individual pictures to string so they can be displayed
             }
         }
 
@@ -141,11 +140,7 @@ namespace Memory_Board
 
         private void SetImageSource(Image myImage, int index)
         {
-            string imageName = ToImageName(cards[index]);
-            Uri uriSource = new Uri(imageName, UriKind.Relative);
-            BitmapImage bitMap = new BitmapImage(uriSource);
-
-            myImage.Source = bitMap;
+            myImage.Source = new BitmapImage(new Uri(ToImageName(cards[index]), UriKind.Relative));
         }
 
 
@@ -358,8 +353,7 @@ namespace Memory_Board
                     if (max == 1)
                     {
                         Timer.Stop();
-                        string timeMessage = $"You found all of the pairs with {time} seconds left!";
-                        MessageBox.Show(timeMessage);
+                        MessageBox.Show($"You found all of the pairs with {time} seconds left!");
                     }
                     else
                     {
@@ -562,9 +556,7 @@ namespace Memory_Board
             {
                 Timer.Stop();
                 MessageBox.Show("Time's Up!");
-                string timeMessage = $"You were able to find {pairs} pairs! Try to find all of them next time!";
-
-                MessageBox.Show(timeMessage);
+                MessageBox.Show($"You were able to find {pairs} pairs! Try to find all of them next time!");
 
                 //this is a loop that goes through the whole list to disable all of the buttons on timer end.
                 for (int j = 1; j <= 20; j++)
