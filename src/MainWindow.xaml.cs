@@ -491,7 +491,7 @@ namespace Memory_Board
                 cards[shuffler] = holder;//swap one of the card locations with another random picture
 
                 //Below enable all the buttons and clear their images
-                for (int j = 1; j <= 20; j++)
+                for (int j = 1; j <= cards.Count; j++)
                 {
                     Button theButton = (Button)FindName("button" + j);
                     theButton.IsEnabled = true;
@@ -559,7 +559,7 @@ namespace Memory_Board
                 MessageBox.Show($"You were able to find {pairs} pairs! Try to find all of them next time!");
 
                 //this is a loop that goes through the whole list to disable all of the buttons on timer end.
-                for (int j = 1; j <= 20; j++)
+                for (int j = 1; j <= cards.Count; j++)
                 {
                     Button theButton = (Button)FindName("button" + j);
                     theButton.IsEnabled = false;
